@@ -199,8 +199,8 @@ namespace AutoPPTGraph
                             wbChart.HasDataTable = true;
                             for (int j = 1; j < dt.Columns.Count; j++)
                             {
-                                wbChart.Application.DataSheet.Cells[1, j + 2] = dt.Columns[j].ColumnName.ToString();  //OLE Object DataSheet layout in the form of excel file
-                                wbChart.Application.DataSheet.Cells[2, j + 2] = dt.Rows[i].ItemArray[j].ToString();
+                                wbChart.Application.DataSheet.Cells[1, j + 1] = dt.Columns[j].ColumnName.ToString();  //OLE Object DataSheet layout in the form of excel file
+                                wbChart.Application.DataSheet.Cells[2, j + 1] = dt.Rows[i].ItemArray[j].ToString();
                             }
                             slides[i + start].Copy();
                         }
@@ -284,8 +284,8 @@ namespace AutoPPTGraph
                             wbChart.HasDataTable = true;
                             for (int j = 1; j < dt.Columns.Count; j++)
                             {
-                                wbChart.Application.DataSheet.Cells[1, j + 2] = dt.Columns[j].ColumnName;  //OLE Object DataSheet layout in the form of excel file
-                                wbChart.Application.DataSheet.Cells[2, j + 2] = dt.Rows[i].ItemArray[j];
+                                wbChart.Application.DataSheet.Cells[1, j + 1] = dt.Columns[j].ColumnName;  //OLE Object DataSheet layout in the form of excel file
+                                wbChart.Application.DataSheet.Cells[2, j + 1] = dt.Rows[i].ItemArray[j];
                             }
                             slides[i + 1].Copy();
                         }
@@ -386,7 +386,7 @@ namespace AutoPPTGraph
                             wbChart.ChartArea.Font.Size = 10;
                             wbChart.ChartArea.Font.Color = "000000";
 
-                            wbChart.Application.DataSheet.Cells[2, 1] = dt.Columns[i].ColumnName.ToString(); ; //First cell
+                            wbChart.Application.DataSheet.Cells[2, 1] = dt.Columns[i + 1].ColumnName.ToString(); ; //First cell
                             wbChart.HasDataTable = true;
                             for (int j = 0; j < dt.Rows.Count; j++)
                             {
@@ -478,7 +478,7 @@ namespace AutoPPTGraph
                             wbChart.ChartArea.Font.Size = 10;
                             wbChart.ChartArea.Font.Color = "000000";
 
-                            wbChart.Application.DataSheet.Cells[2, 1] = dt.Columns[i].ColumnName.ToString(); ; //First cell
+                            wbChart.Application.DataSheet.Cells[2, 1] = dt.Columns[i + 1].ColumnName.ToString(); ; //First cell
                             wbChart.HasDataTable = true;
                             for (int j = 0; j < dt.Rows.Count; j++)
                             {

@@ -11,6 +11,7 @@ namespace AutoPPTGraph
         [STAThread]
         static void Main()
         {
+            JetOleDb.ExcelFactory.Register();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Form1());

@@ -16,6 +16,14 @@ namespace AutoPPTGraph.Tests
     static class FormDriver
     {
         public static readonly List<string> Messages = new List<string>();
+        public static readonly string Data = AppDomain.CurrentDomain.BaseDirectory;
+
+        static FormDriver()
+        {
+            JetOleDb.ExcelFactory.Register();
+            // Form1 opens Template.pot beside the program; under the test runner that is the test host's folder.
+            File.Copy(Path.Combine(Data, "Template.pot"), Path.Combine(Application.StartupPath, "Template.pot"), true);
+        }
 
         public static string Run(Action<Form1> act)
         {
