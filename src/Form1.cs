@@ -73,7 +73,7 @@ namespace AutoPPTGraph
             Form1.CreateReg();
             txtReg.Text = rk.GetValue("RegKey").ToString();
             homePanel.Visible = true;
-            lbEnterLic.Visible = false;
+            lbEnterLic.Visible = !IsRegs();
         }
 
         private void lbMessage_Click(object sender, EventArgs e)
