@@ -1,4 +1,5 @@
 // Stand-in for the MS Graph COM interop: a chart that keeps its datasheet in memory. Only the members Form1 uses.
+using System;
 using System.Collections.Generic;
 using System.IO;
 
@@ -41,46 +42,39 @@ namespace Graph
 
     public class Range
     {
-        private readonly Dictionary<int, Dictionary<int, object>> rows = new Dictionary<int, Dictionary<int, object>>();
+        private readonly Dictionary<Tuple<int, int>, object> cells = new Dictionary<Tuple<int, int>, object>();
 
         public object this[int row, int column]
         {
             get
             {
-                object value = null;
-                if (rows.ContainsKey(row))
-                    rows[row].TryGetValue(column, out value);
+                object value;
+                cells.TryGetValue(Tuple.Create(row, column), out value);
                 return value;
             }
-            set
-            {
-                if (!rows.ContainsKey(row))
-                    rows[row] = new Dictionary<int, object>();
-                rows[row][column] = value;
-            }
+            set { cells[Tuple.Create(row, column)] = value; }
         }
 
         public void Clear()
         {
-            rows.Clear();
+            cells.Clear();
         }
 
         // One datasheet row a line, cells tab-separated from column 1.
         internal void Write(TextWriter writer)
         {
             int lastRow = 0, lastColumn = 0;
-            foreach (KeyValuePair<int, Dictionary<int, object>> row in rows)
+            foreach (Tuple<int, int> cell in cells.Keys)
             {
-                lastRow = System.Math.Max(lastRow, row.Key);
-                foreach (int column in row.Value.Keys)
-                    lastColumn = System.Math.Max(lastColumn, column);
+                lastRow = Math.Max(lastRow, cell.Item1);
+                lastColumn = Math.Max(lastColumn, cell.Item2);
             }
             for (int row = 1; row <= lastRow; row++)
             {
-                string[] cells = new string[lastColumn];
+                string[] line = new string[lastColumn];
                 for (int column = 1; column <= lastColumn; column++)
-                    cells[column - 1] = System.Convert.ToString(this[row, column]);
-                writer.WriteLine(string.Join("\t", cells));
+                    line[column - 1] = Convert.ToString(this[row, column]);
+                writer.WriteLine(string.Join("\t", line));
             }
         }
     }
