@@ -204,6 +204,7 @@ namespace AutoPPTGraph
                             }
                             slides[i + start].Copy();
                         }
+                        pwp.SaveAs(txtExistFile.Text);
                     }
                     myThread.CurrentCulture = realCulture;
             }
@@ -395,6 +396,7 @@ namespace AutoPPTGraph
                             }
                             slides[i + start].Copy();
                         }
+                        pwp.SaveAs(txtExistFile.Text);
                     }
                     myThread.CurrentCulture = realCulture;
             }

@@ -48,6 +48,14 @@ namespace PowerPoint
     public class Presentation
     {
         public Slides Slides { get; } = new Slides();
+
+        public void SaveAs(string FileName)
+        {
+            List<string> titles = new List<string>();
+            for (int i = 1; i <= Slides.Count; i++)
+                titles.Add(Slides[i].Shapes[1].TextFrame.TextRange.Text);
+            File.WriteAllLines(FileName.Replace('\\', Path.DirectorySeparatorChar), titles);
+        }
     }
 
     public class Slides

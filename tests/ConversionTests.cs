@@ -43,8 +43,9 @@ namespace AutoPPTGraph.Tests
         [Fact]
         public void HorizontalPutsTheSlideAfterTheChosenSlideOfAnExistingFile()
         {
-            Assert.Equal("Slide 3: Jan\n\tNorth\tSouth\tEast\nJan\t10\t20\t30\n",
-                Convert("lbHorizontal", Sales, Presentation("Intro", "Agenda", "End"), "2"));
+            string target = Presentation("Intro", "Agenda", "End");
+            Assert.Equal("Slide 3: Jan\n\tNorth\tSouth\tEast\nJan\t10\t20\t30\n", Convert("lbHorizontal", Sales, target, "2"));
+            Assert.Equal(new[] { "Intro", "Agenda", "Jan", "End" }, File.ReadAllLines(target));
         }
 
         [Fact]
@@ -57,8 +58,9 @@ namespace AutoPPTGraph.Tests
         [Fact]
         public void VerticalPutsTheSlideAfterTheLastSlideWhenTheNumberIsPastTheEnd()
         {
-            Assert.Equal("Slide 4: North\n\tJan\tFeb\tMar\nNorth\t10\t11.5\t12\n",
-                Convert("lbVertical", Sales, Presentation("Intro", "Agenda", "End"), "9"));
+            string target = Presentation("Intro", "Agenda", "End");
+            Assert.Equal("Slide 4: North\n\tJan\tFeb\tMar\nNorth\t10\t11.5\t12\n", Convert("lbVertical", Sales, target, "9"));
+            Assert.Equal(new[] { "Intro", "Agenda", "End", "North" }, File.ReadAllLines(target));
         }
 
         [Theory]
@@ -75,7 +77,7 @@ namespace AutoPPTGraph.Tests
         [InlineData("lbVertical", "Slide 1: North\n")]
         public void AMissingTargetFileFallsBackToTheTemplate(string button, string slide)
         {
-            Assert.StartsWith(slide, Convert(button, Sales, Path.Combine(FormDriver.Data, "missing.ppt")));
+            Assert.StartsWith(slide, Convert(button, Sales, Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())));
             Assert.Equal(new[] { "Target file not found" }, FormDriver.Messages);
         }
 
