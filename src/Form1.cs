@@ -296,7 +296,7 @@ namespace AutoPPTGraph
                     myThread.CurrentCulture = realCulture;
 
             }
-            catch { MessageBox.Show("Unable to create presentation. Please choose another file and start again"); }
+            catch { MessageBox.Show("Unable to create presentation. Please choose another file and start again"); objApp.Quit(); }
         }
 
         private void lbVertical_Click(object sender, EventArgs e)
@@ -493,7 +493,7 @@ namespace AutoPPTGraph
                     myThread.CurrentCulture = realCulture;
 
             }
-            catch { MessageBox.Show("Unable to create presentation. Please choose another file and start again"); }
+            catch { MessageBox.Show("Unable to create presentation. Please choose another file and start again"); objApp.Quit(); }
         }
 
         private void lnRegs_Click(object sender, EventArgs e)
