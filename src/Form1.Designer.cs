@@ -191,7 +191,7 @@ namespace AutoPPTGraph
             this.lbHorizontal.Name = "lbHorizontal";
             this.lbHorizontal.Size = new System.Drawing.Size(204, 37);
             this.lbHorizontal.TabIndex = 15;
-            this.lbHorizontal.Click += new System.EventHandler(this.label2_Click);
+            this.lbHorizontal.Click += new System.EventHandler(this.lbHorizontal_Click);
             // 
             // lbBrowse
             // 
@@ -289,7 +289,7 @@ namespace AutoPPTGraph
             this.lbEnterLic.Size = new System.Drawing.Size(110, 13);
             this.lbEnterLic.TabIndex = 17;
             this.lbEnterLic.Text = "Enter License Key";
-            this.lbEnterLic.Click += new System.EventHandler(this.label2_Click_1);
+            this.lbEnterLic.Click += new System.EventHandler(this.lbEnterLic_Click);
             // 
             // Form1
             // 

@@ -107,7 +107,7 @@ namespace AutoPPTGraph
             txtExistFile.Text = fileName;
         }
 
-        private void label2_Click(object sender, EventArgs e)
+        private void lbHorizontal_Click(object sender, EventArgs e)
         {
             if (trial == true)
                 MessageBox.Show("You use the trial version. You get only one row converted");
@@ -521,7 +521,7 @@ namespace AutoPPTGraph
             homePanel.Visible = true;
         }
 
-        private void label2_Click_1(object sender, EventArgs e)
+        private void lbEnterLic_Click(object sender, EventArgs e)
         {
             RegPanel.Visible = true;
             homePanel.Visible = false;
