@@ -195,11 +195,11 @@ namespace AutoPPTGraph
                             wbChart.ChartArea.Font.Size = 10;
                             wbChart.ChartArea.Font.Color = "000000";
 
-                            wbChart.Application.DataSheet.Cells[2, 1] = dt.Rows[i].ItemArray[0].ToString(); ; //First cell
+                            wbChart.Application.DataSheet.Cells[2, 1] = dt.Rows[i].ItemArray[0].ToString(); //First cell
                             wbChart.HasDataTable = true;
                             for (int j = 1; j < dt.Columns.Count; j++)
                             {
-                                wbChart.Application.DataSheet.Cells[1, j + 1] = dt.Columns[j].ColumnName.ToString();  //OLE Object DataSheet layout in the form of excel file
+                                wbChart.Application.DataSheet.Cells[1, j + 1] = dt.Columns[j].ColumnName;  //OLE Object DataSheet layout in the form of excel file
                                 wbChart.Application.DataSheet.Cells[2, j + 1] = dt.Rows[i].ItemArray[j].ToString();
                             }
                             slides[i + start].Copy();
@@ -281,7 +281,7 @@ namespace AutoPPTGraph
                             wbChart.ChartArea.Font.Size = 10;
                             wbChart.ChartArea.Font.Color = "000000";
 
-                            wbChart.Application.DataSheet.Cells[2, 1] = dt.Rows[i].ItemArray[0].ToString(); ; //First cell
+                            wbChart.Application.DataSheet.Cells[2, 1] = dt.Rows[i].ItemArray[0].ToString(); //First cell
                             wbChart.HasDataTable = true;
                             for (int j = 1; j < dt.Columns.Count; j++)
                             {
@@ -372,7 +372,7 @@ namespace AutoPPTGraph
                         for (int i = 0; i < len - 1; i++)
                         {
                             slide = objApp.ActivePresentation.Slides.Add(i + start, PpSlideLayout.ppLayoutTitleOnly);
-                            slide.Shapes[1].TextFrame.TextRange.Text = dt.Columns[i + 1].ColumnName.ToString();  //Title
+                            slide.Shapes[1].TextFrame.TextRange.Text = dt.Columns[i + 1].ColumnName;  //Title
                             slide.Shapes[1].TextFrame.TextRange.Font.Size = 20;
                             slide.Shapes[1].TextFrame.AutoSize = PpAutoSize.ppAutoSizeShapeToFitText;
                             slide.Shapes[1].TextFrame.TextRange.ParagraphFormat.Alignment = PpParagraphAlignment.ppAlignLeft;
@@ -387,7 +387,7 @@ namespace AutoPPTGraph
                             wbChart.ChartArea.Font.Size = 10;
                             wbChart.ChartArea.Font.Color = "000000";
 
-                            wbChart.Application.DataSheet.Cells[2, 1] = dt.Columns[i + 1].ColumnName.ToString(); ; //First cell
+                            wbChart.Application.DataSheet.Cells[2, 1] = dt.Columns[i + 1].ColumnName; //First cell
                             wbChart.HasDataTable = true;
                             for (int j = 0; j < dt.Rows.Count; j++)
                             {
@@ -465,7 +465,7 @@ namespace AutoPPTGraph
                         for (int i = 0; i < len - 1; i++)
                         {
                             slide = objApp.ActivePresentation.Slides.Add(i + 1, PpSlideLayout.ppLayoutTitleOnly);
-                            slide.Shapes[1].TextFrame.TextRange.Text = dt.Columns[i + 1].ColumnName.ToString();  //Title
+                            slide.Shapes[1].TextFrame.TextRange.Text = dt.Columns[i + 1].ColumnName;  //Title
                             slide.Shapes[1].TextFrame.TextRange.Font.Size = 20;
                             slide.Shapes[1].TextFrame.AutoSize = PpAutoSize.ppAutoSizeShapeToFitText;
                             slide.Shapes[1].TextFrame.TextRange.ParagraphFormat.Alignment = PpParagraphAlignment.ppAlignLeft;
@@ -480,7 +480,7 @@ namespace AutoPPTGraph
                             wbChart.ChartArea.Font.Size = 10;
                             wbChart.ChartArea.Font.Color = "000000";
 
-                            wbChart.Application.DataSheet.Cells[2, 1] = dt.Columns[i + 1].ColumnName.ToString(); ; //First cell
+                            wbChart.Application.DataSheet.Cells[2, 1] = dt.Columns[i + 1].ColumnName; //First cell
                             wbChart.HasDataTable = true;
                             for (int j = 0; j < dt.Rows.Count; j++)
                             {
